@@ -22,6 +22,22 @@ namespace AutoZipper
         /// </summary>
         public static int programMode = 0;
 
+        public static class mode
+        {
+            /// <summary>
+            /// programMode when a project was handed over to be edited.
+            /// </summary>
+            public const int fromExplorer = 2;
+        }
+
+        public static class ProgMode
+        {
+            /// <summary>
+            /// programMode when the browser was opened without a project.
+            /// </summary>
+            public const int Gui = 0;
+        }
+
         /// <summary>
         ///     The main entry point for the application.
         /// </summary>

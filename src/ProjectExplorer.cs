@@ -113,7 +113,7 @@ namespace AutoZipper
                 }
                 else
                 {
-                    Zip z = new Zip(Zip.mode.Import, gvProjects, Program.projFromExplorer);
+                    Zip z = new Zip(2, gvProjects, Program.projFromExplorer);
                     z.ShowDialog();
                 }
             }
@@ -146,7 +146,7 @@ namespace AutoZipper
 
         private void btCreateProj_Click(object sender, EventArgs e)
         {
-            Zip z = new Zip(Zip.mode.Create, gvProjects, "");
+            Zip z = new Zip(0, gvProjects, "");
             z.ShowDialog();
         }
 
@@ -156,7 +156,7 @@ namespace AutoZipper
             {
                 if (System.IO.File.Exists(Projects.projSettings[gvProjects.CurrentCell.RowIndex].destProj))
                 {
-                    Zip z = new Zip(Zip.mode.Edit, gvProjects, "");
+                    Zip z = new Zip(1, gvProjects, "");
                     z.ShowDialog();
                 }
                 else
@@ -219,7 +219,7 @@ namespace AutoZipper
 
             if (openDlg.ShowDialog() == DialogResult.OK)
             {
-                Zip z = new Zip(Zip.mode.Import, gvProjects, openDlg.FileName);
+                Zip z = new Zip(2, gvProjects, openDlg.FileName);
 
                 z.ShowDialog();
             }
@@ -248,7 +248,7 @@ namespace AutoZipper
                 // reset color
                 e.Effect = DragDropEffects.None;
 
-                Zip z = new Zip(Zip.mode.Import, gvProjects, file);
+                Zip z = new Zip(2, gvProjects, file);
                 z.ShowDialog();
             }
         }
