@@ -258,7 +258,7 @@ namespace AutoZipper
             {
                 if (e.Exception is System.IO.FileNotFoundException)
                 {
-                    tempEx = new Exception("File '" + e.Exception.Message.Replace("\\", "/") + "' not found.");
+                    tempEx = new Exception("File '" + ((System.IO.FileNotFoundException)e.Exception).FileName.Replace("\\", "/") + "' not found.");
                 }
                 else
                 {
