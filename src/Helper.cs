@@ -38,7 +38,7 @@ namespace AutoZipper
                 gv.Rows.Add(s.title + Environment.NewLine + s.destProj);
             }
 
-            if (index >= 0 && index < gv.Rows.Count)
+            if (index >= 0)
             {
                 gv.Rows[index].Selected = true;
                 gv.CurrentCell = gv.Rows[index].Cells[0];
