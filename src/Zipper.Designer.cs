@@ -438,7 +438,7 @@ namespace AutoZipper
                     }
                 }
             }
-            else
+            else if (btClose.Enabled == false)
             {
                 e.Cancel = true;
             }

@@ -24,6 +24,10 @@ namespace AutoZipper.Tests
             Zipper r = Run(WriteJob("job.zipper", job));
 
             Assert.Equal("Zip saved under: " + dir + "/out", Status(r));
+            // Once the run has ended, a close that the user did not start is let through.
+            FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            Gui.Call(r, "Zipper_FormClosing", r, closing);
+            Assert.False(closing.Cancel);
             using (ZipFile zip = ZipFile.Read(dir + "/out"))
             {
                 Assert.Equal(new[] { "d/", "d/b.txt", "x/a.txt" }, zip.EntryFileNames.OrderBy(n => n));
