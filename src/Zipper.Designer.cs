@@ -73,7 +73,7 @@ namespace AutoZipper
                 {
                     if (!writeEntered)
                     {
-                        tbStatus.ForeColor = System.Drawing.Color.Blue;
+                        doInGUI(()=> { tbStatus.ForeColor = System.Drawing.Color.Blue; });
                         writeEntered = true;
                     }
 
@@ -294,7 +294,10 @@ namespace AutoZipper
                         startInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(z.runExternal);
                         System.Diagnostics.Process.Start(startInfo);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error on running external file.\n\n" + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    }
                 }
 
                 tbStatus.ForeColor = System.Drawing.Color.Green;
