@@ -53,14 +53,14 @@ namespace AutoZipper
             {
                 if (arguments.Length >= 1)
                 {
-                    // The check is case-sensitive. A path ending in "|edit" fails it and falls
-                    // through to the edit check.
-                    if (arguments[1].Substring(arguments[1].Length - ".zipper".Length) == ".zipper")
+                    // The check ignores case, as Windows does for extensions. A path ending in
+                    // "|edit" fails it and falls through to the edit check.
+                    if (arguments[1].Substring(arguments[1].Length - ".zipper".Length).ToLowerInvariant() == ".zipper")
                     {
                         programMode = 1;
                         projFromExplorer = arguments[1];
                     }
-                    else if (arguments[1].Substring(arguments[1].Length - ".zipper|edit".Length) == ".zipper|edit")
+                    else if (arguments[1].Substring(arguments[1].Length - ".zipper|edit".Length).ToLowerInvariant() == ".zipper|edit")
                     {
                         programMode = 2;
                         // Drops the 5-character "|edit" tag and turns backslashes into forward
