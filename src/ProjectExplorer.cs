@@ -239,11 +239,11 @@ namespace AutoZipper
                 return;
             }
 
-            // Only the first dropped file is used. The extension match is case-sensitive, so
-            // ".ZIPPER" is ignored.
+            // Only the first dropped file is used. The extension match ignores case, so
+            // ".ZIPPER" is taken too.
             string file = dropFiles[0];
 
-            if (!String.IsNullOrWhiteSpace(file) && System.IO.Path.GetExtension(file) == ".zipper")
+            if (!String.IsNullOrWhiteSpace(file) && System.IO.Path.GetExtension(file).ToLowerInvariant() == ".zipper")
             {
                 // reset color
                 e.Effect = DragDropEffects.None;
