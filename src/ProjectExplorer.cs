@@ -69,11 +69,11 @@ namespace AutoZipper
                 {
                     Projects.projSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Settings>>(FileIO.Read(Helper.SettingsPath));
                 }
-                catch
+                catch (Exception ex)
                 {
                     // Any read or parse failure is taken as a possible access problem. Only
-                    // non-administrators are stopped; an administrator continues with the list as
-                    // it was.
+                    // non-administrators are stopped; an administrator is told of the failure and
+                    // continues with the list as it was.
                     if (!IsAdministrator())
                     {
                         MessageBox.Show("Program needs to be run as administrator. Abort.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -81,6 +81,10 @@ namespace AutoZipper
                         // Application.Exit only asks the message loop to close and then returns,
                         // so Environment.Exit is what stops the rest of Load from running.
                         Environment.Exit(1);
+                    }
+                    else
+                    {
+                        MessageBox.Show("Error on project list read.\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
 
