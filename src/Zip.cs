@@ -987,7 +987,7 @@ namespace AutoZipper
                 tbZipDestPath.Text = Helper.PathFixA(tbZipDestPath.Text);
                 // Adds the extension when it is missing or different, e.g. "backup" becomes
                 // "backup.zipper".
-                if (!string.IsNullOrWhiteSpace(tbProjectDestPath.Text) && Path.GetExtension(tbProjectDestPath.Text) != ".zipper")
+                if (!string.IsNullOrWhiteSpace(tbProjectDestPath.Text) && Path.GetExtension(tbProjectDestPath.Text).ToLowerInvariant() != ".zipper")
                 {
                     tbProjectDestPath.Text = tbProjectDestPath.Text + ".zipper";
                 }
