@@ -755,6 +755,7 @@ namespace AutoZipper
                 UpdateListProgressReset("Clear list");
                 lvZip.Items.Clear();
                 tbSearch.Text = "";
+                tbSearch_Leave(sender, e);
                 OnWorkerComplete();
             }
         }
