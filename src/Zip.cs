@@ -834,7 +834,7 @@ namespace AutoZipper
         }
         private void bwSearch_DoWork(object sender, DoWorkEventArgs e)
         {
-            ssSearch.Text = "Searching";
+            doInGUI(new Action(() => { ssSearch.Text = "Searching"; }));
             string curSearch = tbSearchText;
             // A new term restarts at the top. Repeating the same term resumes one row after the
             // last hit.
@@ -861,7 +861,7 @@ namespace AutoZipper
                     UpdateListProgress(i, searchMaxItems);
                 }
             }
-            ssSearch.Text = "No more occurrences found";
+            doInGUI(new Action(() => { ssSearch.Text = "No more occurrences found"; }));
             // Reset so the next search for the same term starts again from the first row.
             searchIndex = -1;
         }
