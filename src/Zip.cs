@@ -1101,11 +1101,12 @@ namespace AutoZipper
         {
             try
             {
-                // Form settings are read on the UI thread before the list rows.
-                doInGUI(new Action(() => { CreateEditDoPreSettings(); }));
+                // Form settings are read on the UI thread before the list rows. Invoke, unlike
+                // doInGUI, hands a failure on to the catch below.
+                Invoke(new Action(() => { CreateEditDoPreSettings(); }));
                 for (int i = 0; i < LvMaxLines; i++)
                 {
-                    doInGUI(new Action(() =>
+                    Invoke(new Action(() =>
                     {
                         CreateEditDoFillList(i);
                     }));
@@ -1252,10 +1253,11 @@ namespace AutoZipper
                 UpdateListProgress(50, 100);
                 // Edit mode reads the registered project's file. Import mode reads importPath.
                 zLoad = JsonConvert.DeserializeObject<ZipObj>(FileIO.Read(mode != 2 ? Projects.projSettings[gvProjects.CurrentCell.RowIndex].destProj : importPath));
-                doInGUI(new Action(() => { LoadEditFill(); }));
+                // Invoke, unlike doInGUI, hands a failure on to the catch below.
+                Invoke(new Action(() => { LoadEditFill(); }));
                 for (int i = 0; i < zLoad.pathZip.Count; i++)
                 {
-                    doInGUI(new Action(() =>
+                    Invoke(new Action(() =>
                     {
                         LoadEditFillList(i);
                     }));
