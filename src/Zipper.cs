@@ -4,7 +4,7 @@ namespace AutoZipper
 {
   public class Zipper : global::System.Windows.Forms.Form
   {
-        private string AsterixEval(string s, ZipObj zTemp)
+        private string AsteriskEval(string s, ZipObj zTemp)
         {
             if (s.Contains("*"))
             {
@@ -95,12 +95,12 @@ namespace AutoZipper
         private void InitTimer()
         {
             updateGUITimer = new System.Windows.Forms.Timer();
-            updateGUITimer.Tick += new EventHandler(timer1_Tick);
+            updateGUITimer.Tick += new EventHandler(updateGUITimer_Tick);
             updateGUITimer.Interval = 1000 / 8;
             updateGUITimer.Start();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void updateGUITimer_Tick(object sender, EventArgs e)
         {
             if (maxCurrent > 0)
             {
@@ -158,10 +158,9 @@ namespace AutoZipper
             pbProgressCurrent.Value = 100;
             pbProgressCurrent.Refresh();
 
-            double t;
-            lbProgress.Text = String.Format("{0:0.00}", t = 100.0) + "%";
+            lbProgress.Text = String.Format("{0:0.00}", 100.0) + "%";
             lbProgress.Refresh();
-            lbProgressCurrent.Text = String.Format("{0:0.00}", t) + "%";
+            lbProgressCurrent.Text = String.Format("{0:0.00}", 100.0) + "%";
             lbProgressCurrent.Refresh();
         }
 
@@ -173,7 +172,7 @@ namespace AutoZipper
                 {
                     doInGUI(()=> { LoadProjectUpdatePb(0, 1); LoadProjectUpdateStatus("Loading project.."); });
                     z = Newtonsoft.Json.JsonConvert.DeserializeObject<ZipObj>(FileIO.Read(path));
-                    z.destZip = AsterixEval(z.destZip, z);
+                    z.destZip = AsteriskEval(z.destZip, z);
 
                     using (Ionic.Zip.ZipFile newZip = new Ionic.Zip.ZipFile())
                     {
@@ -218,13 +217,13 @@ namespace AutoZipper
                             if (!bwMain.CancellationPending)
                             {
                                 doInGUI(()=> { LoadProjectUpdatePb(i + 1, z.pathZip.Count); });
-                                if (Helper.IsFileOrDir(AsterixEval(z.pathZip[i], z)))
+                                if (Helper.IsFileOrDir(AsteriskEval(z.pathZip[i], z)))
                                 {
-                                    newZip.AddFile(AsterixEval(z.pathZip[i], z)).FileName = z.pathArchive[i];
+                                    newZip.AddFile(AsteriskEval(z.pathZip[i], z)).FileName = z.pathArchive[i];
                                 }
                                 else
                                 {
-                                    newZip.AddDirectory(AsterixEval(z.pathZip[i], z), z.pathArchive[i]);
+                                    newZip.AddDirectory(AsteriskEval(z.pathZip[i], z), z.pathArchive[i]);
 
                                 }
                             }
@@ -284,7 +283,7 @@ namespace AutoZipper
                     btShowFolder.Enabled = true;
                 }
 
-                z.runExternal = AsterixEval(z.runExternal, z);
+                z.runExternal = AsteriskEval(z.runExternal, z);
 
                 if (z.ckRunExternal == true && System.IO.File.Exists(z.runExternal))
                 {
