@@ -413,7 +413,7 @@ namespace AutoZipper
             this.tbSearch.TabIndex = 28;
             this.ttMain.SetToolTip(this.tbSearch, "Hotkey: Ctrl+F");
             this.tbSearch.Enter += new System.EventHandler(this.tbSearch_Enter);
-            this.tbSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
+            this.tbSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSearch_KeyDown);
             this.tbSearch.Leave += new System.EventHandler(this.tbSearch_Leave);
             // 
             // btSearchList

@@ -81,7 +81,7 @@ namespace AutoZipper
             lvZip.SmallImageList = imageListZip;
 
             // set default compression, compression method, encryption, compression level
-            ddEncryption.Items.AddRange((object[])Enum.GetNames(typeof(EncryptionAlgorithm)));
+            ddEncryption.Items.AddRange(Enum.GetNames(typeof(EncryptionAlgorithm)));
             // Unsupported and None are dropped because no encryption is expressed by leaving
             // ckPassword off. Index 0 is therefore the first real algorithm.
             ddEncryption.Items.Remove(EncryptionAlgorithm.Unsupported.ToString());
@@ -98,7 +98,7 @@ namespace AutoZipper
             // Defaults to the last listed encoding.
             ddEncoding.SelectedIndex = ddEncoding.Items.Count - 1;
 
-            ddCompressionMethod.Items.AddRange((object[])Enum.GetNames(typeof(CompressionMethod)));
+            ddCompressionMethod.Items.AddRange(Enum.GetNames(typeof(CompressionMethod)));
             // None is dropped because no compression is expressed by leaving ckCompression off.
             ddCompressionMethod.Items.Remove(CompressionMethod.None.ToString());
             ddCompressionMethod.SelectedIndex = 0;
@@ -521,10 +521,10 @@ namespace AutoZipper
                 ListViewItem i = new ListViewItem();
                 // The source folder always ends in '/'.
                 i.Text = Helper.PathFixA(sfbd.SelectedPath) + ((Helper.PathFixA(sfbd.SelectedPath)[Helper.PathFixA(sfbd.SelectedPath).Length - 1] == '/') ? "" : "/");
-                string dirInfo = new DirectoryInfo(sfbd.SelectedPath).Name;
+                string dirName = new DirectoryInfo(sfbd.SelectedPath).Name;
                 // A drive root maps to '/' itself, and any other folder to '/Name/', e.g.
                 // "D:\Work\Docs" gives "/Docs/".
-                i.SubItems.Add((new DirectoryInfo(sfbd.SelectedPath).Root.ToString() == dirInfo ? "" : "/" + dirInfo) + "/");
+                i.SubItems.Add((new DirectoryInfo(sfbd.SelectedPath).Root.ToString() == dirName ? "" : "/" + dirName) + "/");
                 lvZip.Items.Add(i);
                 lvZip.EnsureVisible(lvZip.Items.Count - 1);
                 OnWorkerComplete();
@@ -787,12 +787,12 @@ namespace AutoZipper
             if (lvZip.SelectedItems.Count == 1)
             {
                 // The editor works on lvZip directly, on its single selected row.
-                LineEdit ltl = new LineEdit(lvZip);
-                ltl.ShowDialog();
+                LineEdit lineEdit = new LineEdit(lvZip);
+                lineEdit.ShowDialog();
             }
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void tbSearch_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -932,17 +932,17 @@ namespace AutoZipper
             // Dropped paths that are neither a file nor a folder are skipped.
             if (File.Exists(file) || Directory.Exists(file))
             {
-                ListViewItem con = new ListViewItem();
-                con.Text = Helper.PathFix(file);
+                ListViewItem item = new ListViewItem();
+                item.Text = Helper.PathFix(file);
                 if (File.Exists(file))
                 {
-                    con.SubItems.Add(Helper.PathFix("/" + Path.GetFileName(file)));
+                    item.SubItems.Add(Helper.PathFix("/" + Path.GetFileName(file)));
                 }
                 else if (Directory.Exists(file))
                 {
-                    con.SubItems.Add(Helper.PathFix("/" + new DirectoryInfo(file).Name + "/"));
+                    item.SubItems.Add(Helper.PathFix("/" + new DirectoryInfo(file).Name + "/"));
                 }
-                lvZip.Items.Add(con);
+                lvZip.Items.Add(item);
 
                 if (i % 50 == 0)
                 {
@@ -1003,7 +1003,7 @@ namespace AutoZipper
                 if (!string.IsNullOrWhiteSpace(tbProjectDestPath.Text) && !string.IsNullOrWhiteSpace(tbZipDestPath.Text) && !string.IsNullOrWhiteSpace(tbTitle.Text))
                 {
                     // True when the path already belongs to another registered project.
-                    bool validate = false;
+                    bool alreadyIncluded = false;
                     // A run writes to a temporary path, so the duplicate check is skipped.
                     if (!runProj)
                     {
@@ -1016,13 +1016,13 @@ namespace AutoZipper
                             {
                                 if ((mode == 0) || (mode == 2) || ((mode == 1) && (i != gvProjects.CurrentCell.RowIndex)))
                                 {
-                                    validate = true;
+                                    alreadyIncluded = true;
                                     break;
                                 }
                             }
                         }
                     }
-                    if (!validate)
+                    if (!alreadyIncluded)
                     {
                         // Copied for the worker, which reads this field instead of the text box.
                         tbProjectDestPathText = tbProjectDestPath.Text;
@@ -1145,7 +1145,7 @@ namespace AutoZipper
             if (e.Cancelled)
             {
                 OnWorkerComplete();
-                MessageBox.Show("Error on project file write.\n\n" + tempEx.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Error on project file write.\n\n" + tempEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
@@ -1176,8 +1176,8 @@ namespace AutoZipper
                     OnWorkerComplete();
 
                     // Zipper runs the job from the temporary file.
-                    Zipper Z = new Zipper(savePath, runProj);
-                    Z.ShowDialog();
+                    Zipper zr = new Zipper(savePath, runProj);
+                    zr.ShowDialog();
                 }
             }
         }
@@ -1281,7 +1281,7 @@ namespace AutoZipper
             OnWorkerComplete();
             if (e.Cancelled)
             {
-                MessageBox.Show("Error on project file read.\n\n" + tempEx.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Error on project file read.\n\n" + tempEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // A file that cannot be read or parsed closes the window.
                 Close();
             }
