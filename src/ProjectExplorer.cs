@@ -187,17 +187,17 @@ namespace AutoZipper
         {
             if (gvProjects.CurrentCell != null && gvProjects.CurrentCell.RowIndex >= 0 && gvProjects.SelectedRows.Count == 1 && MessageBox.Show("Are you sure you want to remove \"" + Projects.projSettings[gvProjects.CurrentCell.RowIndex].title + "\"?", "Remove project", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                int newSelectedCell = 0;
+                int firstDisplayedRow = 0;
                 int i = gvProjects.CurrentCell.RowIndex;
                 if(gvProjects.Rows.Count > 1)
                 {
                     if(i == gvProjects.Rows.Count-1)
                     {
-                        newSelectedCell = gvProjects.Rows.Count-2;
+                        firstDisplayedRow = gvProjects.Rows.Count-2;
                     }
                     else
                     {
-                        newSelectedCell = i;
+                        firstDisplayedRow = i;
                     }
                 }
                 Projects.projSettings.RemoveAt(i);
@@ -205,7 +205,7 @@ namespace AutoZipper
 
                 if (gvProjects.Rows.Count > 0)
                 {
-                    gvProjects.FirstDisplayedScrollingRowIndex = newSelectedCell;
+                    gvProjects.FirstDisplayedScrollingRowIndex = firstDisplayedRow;
                 }
             }
         }
