@@ -20,7 +20,7 @@ namespace AutoZipper
         /// 0 opens the browser, 1 runs the project in projFromExplorer, 2 edits it. Modes 0 and 2
         /// both take the browser branch below.
         /// </summary>
-        public static int programMode = 0;
+        public static int programMode = ProgMode.Gui;
 
         public static class mode
         {
@@ -62,7 +62,7 @@ namespace AutoZipper
                     }
                     else if (arguments[1].Substring(arguments[1].Length - ".zipper|edit".Length).ToLowerInvariant() == ".zipper|edit")
                     {
-                        programMode = 2;
+                        programMode = mode.fromExplorer;
                         // Drops the 5-character "|edit" tag and turns backslashes into forward
                         // slashes, e.g. "C:\p\a.zipper|edit" becomes "C:/p/a.zipper".
                         projFromExplorer = arguments[1].Substring(0, arguments[1].Length - "|edit".Length).Replace("\\", "/");

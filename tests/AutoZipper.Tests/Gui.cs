@@ -132,7 +132,7 @@ namespace AutoZipper.Tests
         {
             Directory.CreateDirectory(dir);
             Projects.projSettings = new List<Settings>();
-            Program.programMode = 0;
+            Program.programMode = Program.ProgMode.Gui;
             Program.projFromExplorer = "";
             Helper.SettingsPath = dir + "/settings.json";
             Helper.TempRunPath = dir + "/temprun.zipper";
